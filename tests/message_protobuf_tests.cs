@@ -23,7 +23,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j1_travel_battle_push_round_trips()
+	public void travel_battle_push_round_trips()
 	{
 		Proto80101508 push = new Proto80101508();
 		push.left_tick = 45;
@@ -41,7 +41,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j2_travel_peak_ranking_round_trips()
+	public void travel_peak_ranking_round_trips()
 	{
 		Proto10101521 request = new Proto10101521();
 		request.data_type = 3;
@@ -56,7 +56,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j3_chat_push_round_trips()
+	public void chat_push_round_trips()
 	{
 		Proto80400116 push = new Proto80400116();
 		push.chat_ip = "127.0.0.1";
@@ -71,7 +71,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j4_strength_round_trips()
+	public void strength_round_trips()
 	{
 		Proto10100160 give = new Proto10100160();
 		give.target_id = 1099511627781L;
@@ -93,7 +93,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j5_promotion_round_trips()
+	public void promotion_round_trips()
 	{
 		Proto10101522 ask = new Proto10101522();
 		ask.promot_turns = 4;
@@ -107,7 +107,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j6_magic_round_trips()
+	public void magic_round_trips()
 	{
 		Proto10401502 use = new Proto10401502();
 		use.magic_id = 12;
@@ -134,7 +134,7 @@ public class message_protobuf_tests
 	}
 
 	[Fact]
-	public void j7_pool_hands_back_disposed_messages_reset()
+	public void pool_hands_back_disposed_messages_reset()
 	{
 		Proto80400116 push = ProtoFactory.Instance().create_instance("Proto80400116") as Proto80400116;
 		push.chat_port = 9001;
